@@ -3,8 +3,8 @@ namespace Cylato.Blog.Common.Log.Factory
     using System;
 
     /// <summary>
-    /// Default factory bound by Log's static constructor; every logger it hands out discards
-    /// messages, so logging is silent until another factory is bound.
+    /// Default factory bound by Log's static constructor; every logger it hands out writes each
+    /// message as one line to the console until another factory is bound.
     /// </summary>
     internal class ConsoleLogFactory : ILogFactory
     {
@@ -33,6 +33,8 @@ namespace Cylato.Blog.Common.Log.Factory
 
             public virtual void Message(StatusType statusType, string message)
             {
+                Console.WriteLine(@"{0},{1},{2},{3}", DateTime.Now.ToString("d/M/yyyy HH:mm:ss"), _objectType,
+                                  statusType, message);
             }
 
             #endregion

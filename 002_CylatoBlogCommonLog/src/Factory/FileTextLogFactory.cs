@@ -36,17 +36,19 @@ namespace Cylato.Blog.Common.Log.Factory
                     // This reports through whatever factory is currently bound, not this one.
                     Cylato.Blog.Common.Log.Log.Entry(this).Message(StatusType.Error,
                                             "FIleTextLogFactory , " + ex.Message + ex.StackTrace);
-                    // The fallback file is created without a try, so a failure here escapes the
-                    // constructor.
+                    // The fallback's folder is made first and its file opened without truncating, so
+                    // lines logged there before stay; a failure here escapes the constructor.
                     _logFilePath = GetTempPath();
-                    FileStream file = File.Create(_logFilePath);
+                    Directory.CreateDirectory(Path.GetDirectoryName(_logFilePath));
+                    FileStream file = File.Open(_logFilePath, FileMode.OpenOrCreate);
                     file.Close();
                 }
                 catch (ArgumentException ex)
                 {
                     Cylato.Blog.Common.Log.Log.Entry(this).Message(StatusType.Error, "FileTextLogFactory , " + ex.Message + ex.StackTrace);
                     _logFilePath = GetTempPath();
-                    FileStream file = File.Create(_logFilePath);
+                    Directory.CreateDirectory(Path.GetDirectoryName(_logFilePath));
+                    FileStream file = File.Open(_logFilePath, FileMode.OpenOrCreate);
                     file.Close();
                 }
             }
@@ -64,7 +66,7 @@ namespace Cylato.Blog.Common.Log.Factory
         private static string GetTempPath()
         {
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
-                                @"Cylato\logs\Cylato.Common.Domain.log");
+                                "Cylato", "logs", "Cylato.Common.Domain.log");
         }
 
         #region Nested type: FileTextLogger
@@ -90,9 +92,8 @@ namespace Cylato.Blog.Common.Log.Factory
                 try
                 {
                     // Fields are comma separated without quoting, so a comma in the message adds
-                    // columns. "hh" is a 12-hour clock with no AM/PM, so 1 pm and 1 am look alike,
-                    // e.g. "5/3/2024 01:07:09".
-                    string messageToLog = string.Format(@"{0},{1},{2},{3}", DateTime.Now.ToString("d/M/yyyy hh:mm:ss"),
+                    // columns. "HH" is a 24-hour clock, e.g. "5/3/2024 13:07:09".
+                    string messageToLog = string.Format(@"{0},{1},{2},{3}", DateTime.Now.ToString("d/M/yyyy HH:mm:ss"),
                                                         _objectType,
                                                         statusType, message);
                     file.WriteLine(messageToLog);
