@@ -15,7 +15,7 @@ namespace Cylato.Blog.Common.Log.Factory
         {
             _logFilePath = logFilePath;
             if (string.IsNullOrEmpty(_logFilePath))
-                _logFilePath = GetTempPath();
+                _logFilePath = GetDefaultLogFilePath();
 
             if (!File.Exists(_logFilePath))
             {
@@ -38,7 +38,7 @@ namespace Cylato.Blog.Common.Log.Factory
                                             "FIleTextLogFactory , " + ex.Message + ex.StackTrace);
                     // The fallback's folder is made first and its file opened without truncating, so
                     // lines logged there before stay; a failure here escapes the constructor.
-                    _logFilePath = GetTempPath();
+                    _logFilePath = GetDefaultLogFilePath();
                     Directory.CreateDirectory(Path.GetDirectoryName(_logFilePath));
                     FileStream file = File.Open(_logFilePath, FileMode.OpenOrCreate);
                     file.Close();
@@ -46,7 +46,7 @@ namespace Cylato.Blog.Common.Log.Factory
                 catch (ArgumentException ex)
                 {
                     Cylato.Blog.Common.Log.Log.Entry(this).Message(StatusType.Error, "FileTextLogFactory , " + ex.Message + ex.StackTrace);
-                    _logFilePath = GetTempPath();
+                    _logFilePath = GetDefaultLogFilePath();
                     Directory.CreateDirectory(Path.GetDirectoryName(_logFilePath));
                     FileStream file = File.Open(_logFilePath, FileMode.OpenOrCreate);
                     file.Close();
@@ -63,7 +63,7 @@ namespace Cylato.Blog.Common.Log.Factory
 
         #endregion
 
-        private static string GetTempPath()
+        private static string GetDefaultLogFilePath()
         {
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
                                 "Cylato", "logs", "Cylato.Common.Domain.log");
